@@ -31,19 +31,20 @@ namespace SystemProfile1.Tests
             Assert.Equal("", new SystemProfileFacade1().execSqlString(new System.Collections.Hashtable { { "Sql", sql } }));
         }
 
-        public static List<string> Keys()
+        /// <summary>A column of the data file's rows, in the order of their keys.</summary>
+        public static List<string> Stored(string column)
         {
-            List<string> keys = new List<string>();
+            List<string> values = new List<string>();
             using (SqliteConnection c = new SqliteConnection("Data Source=" + SystemProfileFacade1.DataFile))
             {
                 c.Open();
-                SqliteDataReader r = new SqliteCommand("select FKey from T_SystemProfile order by FKey", c).ExecuteReader();
+                SqliteDataReader r = new SqliteCommand("select " + column + " from T_SystemProfile order by FKey", c).ExecuteReader();
                 while (r.Read())
                 {
-                    keys.Add(r.GetString(0));
+                    values.Add(Convert.ToString(r.GetValue(0)));
                 }
             }
-            return keys;
+            return values;
         }
 
         public static frmMain Start()
@@ -98,6 +99,7 @@ namespace SystemProfile1.Tests
         private readonly Queue<object> steps;
         private readonly Timer timer = new Timer();
         private readonly DateTime deadline = DateTime.Now.AddSeconds(20);
+        private bool busy;
 
         public Dialogs(params object[] steps)
         {
@@ -114,7 +116,7 @@ namespace SystemProfile1.Tests
 
         public bool Done
         {
-            get { return steps.Count == 0; }
+            get { return steps.Count == 0 && !busy; }
         }
 
         private void Tick(object sender, EventArgs e)
@@ -132,9 +134,16 @@ namespace SystemProfile1.Tests
                     top.DialogResult = steps.Count > 0 && steps.Peek() is DialogResult ? (DialogResult)steps.Dequeue() : DialogResult.OK;
                 }
             }
-            else if (steps.Count > 0 && steps.Peek() is KeyValuePair<Type, Action<Form>> && ((KeyValuePair<Type, Action<Form>>)steps.Peek()).Key == top.GetType())
+            else if (!busy && steps.Count > 0 && steps.Peek() is KeyValuePair<Type, Action<Form>> && ((KeyValuePair<Type, Action<Form>>)steps.Peek()).Key == top.GetType())
             {
-                ((KeyValuePair<Type, Action<Form>>)steps.Dequeue()).Value(top);
+                // Run after this tick: a timer does not tick again while its tick handler runs a modal loop.
+                Action<Form> act = ((KeyValuePair<Type, Action<Form>>)steps.Dequeue()).Value;
+                busy = true;
+                top.BeginInvoke((MethodInvoker)delegate
+                {
+                    act(top);
+                    busy = false;
+                });
             }
             else if (DateTime.Now > deadline)
             {
