@@ -16,19 +16,25 @@ namespace SystemProfile1.Tests
         {
             return Dialogs.On<frmFilter>(f =>
             {
-                DataGridView grid = Ui.Grid(Ui.Get<WinFilter>(f, "WF"));
-                columnsListed = ((DataGridViewComboBoxColumn)grid.Columns[0]).Items.Count;
-                for (int i = 0; i < conditions.Length; i += 3)
-                {
-                    int row = grid.Rows.Add(conditions[i], conditions[i + 1], "");
-                    grid.CurrentCell = grid.Rows[row].Cells[2];
-                    grid.BeginEdit(true);
-                    grid.EditingControl.Text = conditions[i + 2];
-                    grid.EndEdit();
-                }
-                description = Ui.Get<TextBox>(f, "tbxFilterResult").Text;
+                Type(f, conditions);
                 Ui.Get<Button>(f, "btnConfirm").PerformClick();
             });
+        }
+
+        private DataGridView Type(frmFilter f, string[] conditions)
+        {
+            DataGridView grid = Ui.Grid(Ui.Get<WinFilter>(f, "WF"));
+            columnsListed = ((DataGridViewComboBoxColumn)grid.Columns[0]).Items.Count;
+            for (int i = 0; i < conditions.Length; i += 3)
+            {
+                int row = grid.Rows.Add(conditions[i], conditions[i + 1], "");
+                grid.CurrentCell = grid.Rows[row].Cells[2];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = conditions[i + 2];
+                grid.EndEdit();
+            }
+            description = Ui.Get<TextBox>(f, "tbxFilterResult").Text;
+            return grid;
         }
 
         [Fact]
@@ -75,6 +81,28 @@ namespace SystemProfile1.Tests
                 Assert.Empty(dialogs.Messages);
                 Assert.Equal(new[] { "O'B" }, Ui.Listed(main));
             }
+        }
+    
+        [Fact]
+        public void ClearAllRemovesTheConditionsAndCancelClosesTheDialog()
+        {
+            Ui.Data(new object[] { "GL", "A", "1", 0, 0 }, new object[] { "AR", "B", "2", 0, 0 });
+            string cleared = null;
+            using (Dialogs dialogs = new Dialogs(Dialogs.On<frmFilter>(f =>
+            {
+                DataGridView grid = Type(f, new[] { "规则主键", "=", "GL" });
+                Ui.Get<Button>(f, "btnClearAll").PerformClick();
+                cleared = grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow) + "[" + Ui.Get<TextBox>(f, "tbxFilterResult").Text + "]";
+                Ui.Get<Button>(f, "btnCancel").PerformClick();
+            })))
+            {
+                frmMain main = Ui.Start();
+                Ui.Click(main, "toolFilter");
+                Assert.True(dialogs.Done);
+                Assert.Equal(new[] { "A", "B" }, Ui.Listed(main));
+            }
+            Assert.Equal("规则主键 = 'GL'", description);
+            Assert.Equal("0[]", cleared);
         }
     }
 }
