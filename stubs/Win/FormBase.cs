@@ -52,7 +52,7 @@ namespace Romens.Common.Win
 
         public void ShowMessage(string text, emMessageButton button)
         {
-            MessageBox.Show(text, "系统提示", MessageBoxButtons.OK);
+            ShowMessage(text);
         }
 
         public bool GetRightValue(string rightModelGuid, string right)
