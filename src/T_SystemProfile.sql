@@ -7,7 +7,7 @@ create table T_SystemProfile (
   FLevel int,
   FExplanation varchar(255),
   FFormat varchar(255),
-  FSort int not null default 0,
+  FSort int default 0,
   Bz varchar(255),
   Czry varchar(50),
   Fdate varchar(30),

@@ -41,6 +41,24 @@ namespace SystemProfile1.Tests
         }
 
         [Fact]
+        public void ARowWithNoSortIsShownInFull()
+        {
+            Ui.Data(new object[] { "GL", "A", "va", 0, 0 });
+            Ui.Sql("update T_SystemProfile set FSort=null");
+            string shown = null;
+            using (Dialogs dialogs = new Dialogs(Dialogs.On<frmDetail>(f =>
+            {
+                shown = Field(f, "txtLevel").Text + " " + Ui.Item(f, "toolSave").Enabled;
+                Ui.Click(f, "toolExit");
+            })))
+            {
+                Ui.Click(Ui.Start(), "toolView");
+                Assert.Empty(dialogs.Messages);
+            }
+            Assert.Equal("1 False", shown);
+        }
+
+        [Fact]
         public void ViewWithNoRowSaysTheParameterIsMissing()
         {
             Ui.Data();
@@ -116,6 +134,34 @@ namespace SystemProfile1.Tests
                 Assert.Equal(new[] { "保存成功!" }, dialogs.Messages);
             }
             Assert.Equal(new[] { "new", "other" }, Ui.Stored("FValue"));
+        }
+
+        [Fact]
+        public void AfterASaveRefreshAmendAndDeleteWorkOnTheSavedRow()
+        {
+            Ui.Data();
+            string refreshed = null;
+            using (Dialogs dialogs = new Dialogs(
+                Dialogs.On<frmDetail>(f =>
+                {
+                    Field(f, "txtKey").Text = "N";
+                    Field(f, "txtValue").Text = "v";
+                    Ui.Click(f, "toolSave");
+                    Ui.Click(f, "toolRefresh");
+                    refreshed = Field(f, "txtKey").Text + "=" + Field(f, "txtValue").Text;
+                    Ui.Click(f, "toolAmend");
+                    Field(f, "txtKey").Text = "M";
+                    Ui.Click(f, "toolSave");
+                    Ui.Click(f, "toolDelete");
+                    Ui.Click(f, "toolExit");
+                }),
+                DialogResult.OK, DialogResult.OK, DialogResult.Yes))
+            {
+                Ui.Click(Ui.Start(), "toolNew");
+                Assert.Equal(new[] { "保存成功!", "保存成功!", "确认删除规则主键[GL],索引主键[M]的参数吗?", "删除成功!" }, dialogs.Messages);
+            }
+            Assert.Equal("N=v", refreshed);
+            Assert.Empty(Ui.Stored("FKey"));
         }
 
         [Theory]

@@ -192,7 +192,7 @@ namespace ERP.Win.SystemProfile1
                             txtExplain.Text = dsDetail.Tables[0].Rows[0]["FExplanation"].ToString();
                             txtFormat.Text = dsDetail.Tables[0].Rows[0]["FFormat"].ToString();
                             txtBaseBill.Text = dsDetail.Tables[0].Rows[0]["Bz"].ToString();
-                            this.intSort.Value = Convert.ToInt32(dsDetail.Tables[0].Rows[0]["FSort"].ToString());
+                            this.intSort.Text = dsDetail.Tables[0].Rows[0]["FSort"].ToString();
                             txtLevel.Text = dsDetail.Tables[0].Rows[0]["FLevel"].ToString();
                             blReadOnly.Value = Convert.ToBoolean(dsDetail.Tables[0].Rows[0]["FReadonly"]);
                             blSysTag.Value = Convert.ToBoolean(dsDetail.Tables[0].Rows[0]["fsystem"]);
@@ -443,6 +443,9 @@ namespace ERP.Win.SystemProfile1
                 if (str == string.Empty)
                 {
                     ShowMessage("保存成功!");
+                    sysKey = txtSysKey.Text;
+                    key = txtKey.Text;
+                    formParas = "Browse";
                     MethodSetState(false);
                 }
                 else
