@@ -71,6 +71,20 @@ namespace SystemProfile1.Tests
         }
 
         [Fact]
+        public void RefreshWhenTheServerFailsSaysSoAndKeepsTheWindow()
+        {
+            Ui.Data(new object[] { "GL", "A", "1", 0, 0 });
+            using (Dialogs dialogs = new Dialogs())
+            {
+                frmMain main = Ui.Start();
+                StandInServer.SystemProfileFacade1.DataFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "no-such-folder", "sp.db");
+                Ui.Click(main, "toolRefresh");
+                Assert.Single(dialogs.Messages);
+                Assert.False(main.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void AValueHoldingAQuoteFiltersWithoutAnSqlError()
         {
             Ui.Data(new object[] { "GL", "O''B", "1", 0, 0 }, new object[] { "GL", "OB", "2", 0, 0 });

@@ -235,7 +235,7 @@ namespace ERP.Win.SystemProfile1
                     }
                     else
                     {
-                        new frmDetail
+                        using (frmDetail detail = new frmDetail
                         {
                             Key = key,
                             SysKey = sysKey,
@@ -243,7 +243,10 @@ namespace ERP.Win.SystemProfile1
                             RightModelGuid = base.rightModelGuid,
                             LinkType = base.linkType,
                             FacadeURL = base.facadeURL
-                        }.ShowDialog();
+                        })
+                        {
+                            detail.ShowDialog();
+                        }
                         Hashtable table = new Hashtable();
                         table.Add("FilterString", this.frmFilter.filterResult);
                         this.dsBrowse = this.FacadeInit("dsBrowse", table) as DataSet;
@@ -325,14 +328,17 @@ namespace ERP.Win.SystemProfile1
             {
                 if (this.MethodJudgeRight("新增"))
                 {
-                    new frmDetail
+                    using (frmDetail detail = new frmDetail
                     {
                         Key = this.key,
                         FormParas = "New",
                         RightModelGuid = base.rightModelGuid,
                         LinkType = base.linkType,
                         FacadeURL = base.facadeURL
-                    }.ShowDialog();
+                    })
+                    {
+                        detail.ShowDialog();
+                    }
                     Hashtable table = new Hashtable();
                     table.Add("FilterString", this.frmFilter.filterResult);
                     this.dsBrowse = this.FacadeInit("dsBrowse", table) as DataSet;
@@ -369,7 +375,7 @@ namespace ERP.Win.SystemProfile1
                     }
                     else
                     {
-                        new frmDetail
+                        using (frmDetail detail = new frmDetail
                         {
                             Key = this.key,
                             SysKey = this.sysKey,
@@ -377,7 +383,10 @@ namespace ERP.Win.SystemProfile1
                             RightModelGuid = base.rightModelGuid,
                             FacadeURL = base.facadeURL,
                             LinkType = base.linkType
-                        }.ShowDialog();
+                        })
+                        {
+                            detail.ShowDialog();
+                        }
                         Hashtable table = new Hashtable();
                         table.Add("FilterString", this.frmFilter.filterResult);
                         this.dsBrowse = this.FacadeInit("dsBrowse", table) as DataSet;
@@ -430,12 +439,19 @@ namespace ERP.Win.SystemProfile1
 
         private void toolRefresh_Click(object sender, EventArgs e)
         {
-            this.frmFilter.Clear();
-            this.frmFilter.filterResult = "";
-            Hashtable table = new Hashtable();
-            table.Add("FilterString", this.frmFilter.filterResult);
-            this.dsBrowse = this.FacadeInit("dsBrowse", table) as DataSet;
-            this.brgdMain.BoundToDataSet(this.dsBrowse, this.dsBrowse.Tables[0].TableName);
+            try
+            {
+                this.frmFilter.Clear();
+                this.frmFilter.filterResult = "";
+                Hashtable table = new Hashtable();
+                table.Add("FilterString", this.frmFilter.filterResult);
+                this.dsBrowse = this.FacadeInit("dsBrowse", table) as DataSet;
+                this.brgdMain.BoundToDataSet(this.dsBrowse, this.dsBrowse.Tables[0].TableName);
+            }
+            catch (Exception exception)
+            {
+                base.ShowMessage(exception.Message);
+            }
         }
 
         private void toolView_Click(object sender, EventArgs e)
