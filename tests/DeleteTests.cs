@@ -56,16 +56,25 @@ namespace SystemProfile1.Tests
         public void TheDetailWindowDeletesItsRow()
         {
             Ui.Data(new object[] { "GL", "A", "1", 0, 0 }, new object[] { "GL", "B", "2", 0, 0 });
+            bool canSaveAfterAmendAndRefresh = true;
             using (Dialogs dialogs = new Dialogs(
                 Dialogs.On<frmDetail>(f => Ui.Click(f, "toolDelete")),
                 DialogResult.Yes,
-                Dialogs.On<frmDetail>(f => Ui.Click(f, "toolExit"))))
+                Dialogs.On<frmDetail>(f =>
+                {
+                    Ui.Click(f, "toolAmend");
+                    Ui.Click(f, "toolRefresh");
+                    canSaveAfterAmendAndRefresh = Ui.Item(f, "toolSave").Enabled;
+                    Ui.Click(f, "toolCancel");
+                    Ui.Click(f, "toolExit");
+                })))
             {
                 frmMain main = StartAt("A");
                 Ui.Click(main, "toolView");
-                Assert.Equal(new[] { "确认删除规则主键[GL],索引主键[A]的参数吗?", "删除成功!" }, dialogs.Messages);
+                Assert.Equal(new[] { "确认删除规则主键[GL],索引主键[A]的参数吗?", "删除成功!", "要修改的参数不存在或已经删除!" }, dialogs.Messages);
                 Assert.Equal(new[] { "B" }, Ui.Listed(main));
             }
+            Assert.False(canSaveAfterAmendAndRefresh);
         }
 
         [Fact]

@@ -123,37 +123,44 @@ namespace ERP.Win.SystemProfile1
             {
                 return;
             }
-            formParas = "Amend";
             if (sysKey == string.Empty || key == string.Empty)
             {
                 ShowMessage("要修改的参数不存在或已经删除!");
                 return;
             }
+            formParas = "Amend";
 
             MethodSetAmendState();
         }
         private void toolNew_Click(object sender, EventArgs e)
         {
-            if (!MethodJudgeRight("新增"))
+            try
             {
-                return;
-            }
-            formParas = "New";
+                if (!MethodJudgeRight("新增"))
+                {
+                    return;
+                }
+                formParas = "New";
 
-            this.txtSysKey.Text = "GL";
-            this.txtKey.Text = "";
-            this.txtValue.Text = "";
-            this.txtContentDescript.Text = "";
-            this.txtExplain.Text = "";
-            this.txtFormat.Text = "";
-            this.txtBaseBill.Text = "";
-            this.intSort.Text = "";
-            this.txtLevel.Text = "";
-            this.blReadOnly.Value = false;
-            this.blSysTag.Value = false;
-            this.dtLastDate.Value  = Convert.ToDateTime(DateTime.Now.ToShortDateString());
-            this.txtOperator.Text = FacadeInit("GetOperatorName", new Hashtable()).ToString();
-            MethodSetState(true);
+                this.txtSysKey.Text = "GL";
+                this.txtKey.Text = "";
+                this.txtValue.Text = "";
+                this.txtContentDescript.Text = "";
+                this.txtExplain.Text = "";
+                this.txtFormat.Text = "";
+                this.txtBaseBill.Text = "";
+                this.intSort.Text = "";
+                this.txtLevel.Text = "";
+                this.blReadOnly.Value = false;
+                this.blSysTag.Value = false;
+                this.dtLastDate.Value  = Convert.ToDateTime(DateTime.Now.ToShortDateString());
+                this.txtOperator.Text = FacadeInit("GetOperatorName", new Hashtable()).ToString();
+                MethodSetState(true);
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(ex.Message);
+            }
         }
         #endregion
 
