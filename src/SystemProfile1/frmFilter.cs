@@ -27,7 +27,7 @@ namespace ERP.Win.SystemProfile1
         public frmFilter()
         {
             this.InitializeComponent();
-            this.Load += (EventHandler)this.frmFilter_Load;
+            this.Load += new EventHandler(this.frmFilter_Load);
             this.WF.OnGridBeforeChangeEdit += new ButtonEventHandler(this.WF_OnGridBeforeChangeEdit);
             this.btnClearAll.Click += new EventHandler(this.btnClearAll_Click);
             this.btnConfirm.Click += new EventHandler(this.btnConfirm_Click);

@@ -48,7 +48,7 @@ namespace ERP.Win.SystemProfile1
             this.toolView.Click += new EventHandler(this.toolView_Click);
             this.toolExit.Click += new EventHandler(this.toolExit_Click);
             this.toolRefresh.Click += new EventHandler(this.toolRefresh_Click);
-            this.brgdMain.DoubleClickRow += (EventHandler)this.brgdMain_DoubleClickRow;
+            this.brgdMain.DoubleClickRow += new EventHandler(this.brgdMain_DoubleClickRow);
             this.toolFilter.Click += new EventHandler(this.toolFilter_Click);
         }
         #endregion Ctor
@@ -69,21 +69,20 @@ namespace ERP.Win.SystemProfile1
 
         private object FacadeInit(string MethodName, Hashtable table)
         {
-            object obj2;
             if (this.accesser == null)
             {
                 this.accesser = new NetAccesser(base.facadeURL, base.linkType);
             }
-            obj2 = this.accesser.DoPostBack("SystemProfileFacade1", PublicString.UserGuid, MethodName, table);
+            object obj = this.accesser.DoPostBack("SystemProfileFacade1", PublicString.UserGuid, MethodName, table);
             if (this.accesser.HasError)
             {
                 throw new Exception(this.accesser.Error.Message);
             }
-            if (obj2 == null)
+            if (obj == null)
             {
                 return null;
             }
-            return obj2;
+            return obj;
         }
 
         private void frmMain_Load(object sender, EventArgs e)
@@ -279,26 +278,17 @@ namespace ERP.Win.SystemProfile1
                         table.Add("Key", this.key);
                         if (Convert.ToBoolean(this.FacadeInit("isSystem", table)))
                         {
-                            base.ShowMessage(string.Concat(new object[]{
-                                "规则主键[",
-                                this.sysKey,
-                                "],索引主键[",
-                                this.key,
-                                "]是系统内置参数,不能删除!"
-                            }), emMessageButton.btnOK);
+                            base.ShowMessage("规则主键[" + this.sysKey + "],索引主键[" + this.key + "]是系统内置参数,不能删除!", emMessageButton.btnOK);
                             return;
                         }
-                        if (MessageBox.Show(string.Concat(new object[]{
-                            "确认删除规则主键[",
-                            this.sysKey,"],索引主键[",
-                            this.key,"]的系统参数吗?"}), "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        if (MessageBox.Show("确认删除规则主键[" + this.sysKey + "],索引主键[" + this.key + "]的系统参数吗?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                         {
-                            string[] strArray = new string[1];
-                            strArray[0] = "delete T_SystemProfile where FCategory='" + this.sysKey.Replace("'", "''") + "' and FKey='" + this.key.Replace("'", "''") + "'";
+                            string[] sqlStr = new string[1];
+                            sqlStr[0] = "delete T_SystemProfile where FCategory='" + this.sysKey.Replace("'", "''") + "' and FKey='" + this.key.Replace("'", "''") + "'";
                             table.Clear();
-                            table.Add("Sql", strArray[0]);
-                            string str = this.FacadeInit("execSqlString", table).ToString();
-                            if (str == string.Empty)
+                            table.Add("Sql", sqlStr[0]);
+                            string msg = this.FacadeInit("execSqlString", table).ToString();
+                            if (msg == string.Empty)
                             {
                                 base.ShowMessage("删除成功!", emMessageButton.btnOK);
                                 this.sysKey = string.Empty;
@@ -306,7 +296,7 @@ namespace ERP.Win.SystemProfile1
                             }
                             else
                             {
-                                base.ShowMessage(str, emMessageButton.btnOK);
+                                base.ShowMessage(msg, emMessageButton.btnOK);
                             }
                         }
                         table.Clear();
